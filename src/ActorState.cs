@@ -267,7 +267,7 @@ public class ActorState
 	/// With reset, restores health, energy and temperature to defaults and revives. Without it,
 	/// current health and energy are kept and only the derived stats are rebuilt.
 	/// </summary>
-	public void RecalcActorStats(bool reset, bool useInventory)
+	public void RecalcActorStats(bool reset, bool useInventory = true)
 	{
 		if (reset)
 		{

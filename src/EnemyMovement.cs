@@ -84,9 +84,9 @@ public class EnemyMovement : MonoBehaviour
 		get => mEnemyName;
 		set => mEnemyName = value; }
     
-    public void SetAsTarget(bool v)
+    public void SetAsTarget(bool val)
     {
-        enemyTargetManager.SetAsTarget(v);
+        enemyTargetManager.SetAsTarget(val);
     }
 
     public void OnDemage(List<AttackData> att, Vector3 fromPoint)

@@ -17,7 +17,13 @@ public enum MAP_T {
     kSOKOL,
     kWILD,
     kRAFF,
-    kAMBERMINE
+    kAMBERMINE,
+    kMEDIEVAL,
+    kEGYPT,
+    kWESTLAND,
+    kAMBER,
+    kEMPTY,
+    kTUTORIAL
 }
 
 /// <summary>

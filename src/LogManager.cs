@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 public class LogManager : MonoBehaviour
 {
@@ -36,5 +37,6 @@ public class LogManager : MonoBehaviour
 
     void SaveLogFile(List<string> logList)
     {
+        File.AppendAllLines(Path.Combine(Application.persistentDataPath, "log.txt"), logList);
     }
 }

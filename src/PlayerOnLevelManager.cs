@@ -76,8 +76,8 @@ public class PlayerOnLevelManager : MonoBehaviour {
 	public void OnUpdateEnemyState(EnemyMovement enemy) {
 		if (enemy == mEnemyTarget) {
 			if (enemy != null) {
-				float v, m;
-				mEnemyTarget.GetEnemyHealth(out v, out m);
+				float v = 0f, m = 0f;
+				mEnemyTarget.GetEnemyHealth(ref v, ref m);
 				mUIManager.SetEnemyHealth(m, v * 100f, true);
 				mUIManager.SetEnemyName(enemy.EnemyName);
 				if (enemy.IsDead()) {
@@ -144,10 +144,10 @@ public class PlayerOnLevelManager : MonoBehaviour {
 	public void OnDamage(List<AttackData> att, Vector3 fromPoint) {
 		if (playerStateManager != null) {
 			if (!IsDead ()) {
-				int val;
+				int val = 0;
 				// Damage returning true means the hit was fatal. isAlmostDead suppresses the
 				// death, but the damage popup is still shown.
-				if (playerStateManager.actorPlayerState.Damage (att, out val, true) && !isAlmostDead) {
+				if (playerStateManager.actorPlayerState.Damage (att, ref val, true) && !isAlmostDead) {
 					OnDead ();
 				} 
 
@@ -339,9 +339,9 @@ public class PlayerOnLevelManager : MonoBehaviour {
 	void updatePlayerDemageFromEnv() {
 		if (!IsDead ()) {
 			List<AttackData> allHurt = new List<AttackData> ();
-			mGroundManager.GroundAttack (out allHurt);
+			mGroundManager.GroundAttack (ref allHurt);
 			int val = 0;
-			playerStateManager.actorPlayerState.Damage (allHurt, out val, false);
+			playerStateManager.actorPlayerState.Damage (allHurt, ref val, false);
 			playerStateManager.actorPlayerState.ChangeEnergyTick ();
 			updateSpeedToController ();
 		}
@@ -490,7 +490,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 			audioPlayer.PlayOneShot (audioPickUp);
 			ITEM_ID dropItem = ITEM_ID.S_NONE;
 			BONUS_ID contID = BONUS_ID.B_TRASH;
-			int coins = mGroundManager.registryFreePickUpItemForIndex (itemIndex, out contID, out dropItem);
+			int coins = mGroundManager.registryFreePickUpItemForIndex (itemIndex, ref contID, ref dropItem);
 			// Free pickups add the difficulty coin bonus to tempDiamonds, but the report receives
 			// only the base coins.
 			tempDiamonds += coins + DifficultyManager.instance.GetMapDifficultyCoinsBonus ();
@@ -525,7 +525,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 			BONUS_ID contID = BONUS_ID.B_TRASH;
 			ITEM_ID dropItem = ITEM_ID.S_NONE;
 			int itemIndex = mUnGrItem.itemIndex;
-			int coins = mGroundManager.registryPickUpItemForIndex (itemIndex, out contID, out dropItem);
+			int coins = mGroundManager.registryPickUpItemForIndex (itemIndex, ref contID, ref dropItem);
 			tempDiamonds += coins;
 			showInfo ();
 			playerStateManager.ReportPickupOnMap (contID, coins);
@@ -554,7 +554,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 		mMode = newMode;
 		ITEM_ID head, faceO, faceT, body, hand, handWp, legs;
 		SaveInvCell dataUse = new SaveInvCell();
-		playerStateManager.GetInventoryCell(INVENTORY_T.INV_BODY_USE, 0, -1, out dataUse);
+		playerStateManager.GetInventoryCell(INVENTORY_T.INV_BODY_USE, 0, -1, ref dataUse);
 		playerStateManager.GetMeshedInventoryId(out head, out faceO, out faceT, out body, out hand, out handWp, out legs);
 		// When the weapon is missing from the table, the unarmed animator at index 0 is used.
 		int indexAnimType = 0; // Set defautl animator for unarmed
@@ -607,8 +607,8 @@ public class PlayerOnLevelManager : MonoBehaviour {
 		float v1 = 0f, m1 = 0f;
 		float v2 = 0f, m2 = 0f;
 		if (playerStateManager != null) {
-			playerStateManager.actorPlayerState.GetActroHealth (out v1, out m1);
-			playerStateManager.actorPlayerState.GetActroEnergy (out v2, out m2);
+			playerStateManager.actorPlayerState.GetActroHealth (ref v1, ref m1);
+			playerStateManager.actorPlayerState.GetActroEnergy (ref v2, ref m2);
 		}
 		// The search bar and dig button change only in search mode. The health bar always updates.
 		if (mMode == CHAR_MODE_T.CHAR_SEARCH) {

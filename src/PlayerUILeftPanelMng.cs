@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Rewired;
 using UnityEngine.SceneManagement;
 
 public class PlayerUILeftPanelMng : MonoBehaviour {

@@ -1,0 +1,79 @@
+// Stand-in for the Unity engine: navigation (UnityEngine.AI); the whole ground plane y = 0 is walkable.
+namespace UnityEngine.AI
+{
+    public struct NavMeshHit
+    {
+        public Vector3 position;
+    }
+
+    public static class NavMesh
+    {
+        public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
+        {
+            hit = new NavMeshHit { position = new Vector3(sourcePosition.x, 0f, sourcePosition.z) };
+            return true;
+        }
+
+        public static int GetAreaFromName(string areaName) { return areaName == "Walkable" ? 0 : -1; }
+    }
+
+    // Walks its object straight to the destination each frame and stops within stoppingDistance.
+    public class NavMeshAgent : Behaviour
+    {
+        public float speed = 3.5f;
+        public float stoppingDistance;
+        public bool updatePosition = true;
+        public bool updateRotation = true;
+        Vector3 target;
+        bool hasPath;
+
+        public float remainingDistance
+        {
+            get { return hasPath ? Vector3.Distance(Flat(transform.position), Flat(target)) : 0f; }
+        }
+
+        public Vector3 desiredVelocity
+        {
+            get
+            {
+                if (!enabled || !hasPath || remainingDistance <= stoppingDistance)
+                {
+                    return Vector3.zero;
+                }
+                return Vector3.Normalize(Flat(target) - Flat(transform.position)) * speed;
+            }
+        }
+
+        public bool SetDestination(Vector3 target)
+        {
+            if (!enabled)
+            {
+                Debug.LogError("\"SetDestination\" can only be called on an active agent that has been placed on a NavMesh.");
+                return false;
+            }
+            this.target = target;
+            hasPath = true;
+            return true;
+        }
+
+        static Vector3 Flat(Vector3 v) { return new Vector3(v.x, 0f, v.z); }
+
+        internal override void Tick(float dt)
+        {
+            Vector3 velocity = desiredVelocity;
+            if (velocity == Vector3.zero)
+            {
+                return;
+            }
+            float step = System.Math.Min(speed * dt, remainingDistance - stoppingDistance);
+            if (updatePosition)
+            {
+                transform.position += Vector3.Normalize(velocity) * step;
+            }
+            if (updateRotation)
+            {
+                transform.rotation = Quaternion.LookRotation(velocity);
+            }
+        }
+    }
+}

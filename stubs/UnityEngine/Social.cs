@@ -1,0 +1,69 @@
+// Stand-in for the Unity engine: the Social API in front of the Play Games sign-in service, which is not rebuilt.
+using System;
+using System.Collections.Generic;
+using UnityEngine.SocialPlatforms;
+
+namespace UnityEngine.SocialPlatforms
+{
+    public interface ILocalUser
+    {
+        bool authenticated { get; }
+        string userName { get; }
+        Texture2D image { get; }
+        void Authenticate(Action<bool> callback);
+    }
+}
+
+namespace UnityEngine
+{
+    public static class Social
+    {
+        class LocalUser : ILocalUser
+        {
+            public bool authenticated { get; set; }
+            public string userName { get { return authenticated ? "StandInPlayer" : ""; } }
+            public Texture2D image { get; set; }
+
+            public void Authenticate(Action<bool> callback) { callback?.Invoke(authenticated); }
+        }
+
+        // What a report sent: a leaderboard score (Board, Score) or an achievement (Board = id, Progress).
+        public struct Report
+        {
+            public string Board;
+            public long Score;
+            public double Progress;
+        }
+
+        static readonly LocalUser user = new LocalUser();
+
+        public static readonly List<Report> Reports = new List<Report>();
+
+        public static ILocalUser localUser { get { return user; } }
+
+        // Stand-in only, for tests: signs the local user in or out.
+        public static void SetSignedIn(bool signedIn)
+        {
+            user.authenticated = signedIn;
+            user.image = signedIn ? new Texture2D(96, 96) { name = "ProfilePic" } : null;
+        }
+
+        public static void ReportScore(long score, string board, Action<bool> callback)
+        {
+            Reports.Add(new Report { Board = board, Score = score });
+            callback?.Invoke(user.authenticated);
+        }
+
+        public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
+        {
+            Reports.Add(new Report { Board = achievementID, Progress = progress });
+            callback?.Invoke(user.authenticated);
+        }
+
+        internal static void Reset()
+        {
+            SetSignedIn(false);
+            Reports.Clear();
+        }
+    }
+}
