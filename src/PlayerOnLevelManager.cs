@@ -401,7 +401,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 		mEnemyTarget = enemy;
 		if (mEnemyTarget != null) {
 			OnUpdateEnemyState (mEnemyTarget);
-			mUIManager.SetEnemyName (mEnemyTarget.EnemyName);
+			mUIManager.SetEnemyName (enemy.EnemyName);
 		} else {
 			// enemy is always null here, so this hides the enemy bar.
 			mUIManager.SetEnemyHealth (0f, 0f, enemy != null);

@@ -65,7 +65,7 @@ namespace UnityEngine.AI
             {
                 return;
             }
-            float step = System.Math.Min(speed * dt, remainingDistance - stoppingDistance);
+            float step = System.Math.Min(speed * dt, remainingDistance);
             if (updatePosition)
             {
                 transform.position += Vector3.Normalize(velocity) * step;

@@ -50,7 +50,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-        readonly Dictionary<string, List<string>> clipEvents = new Dictionary<string, List<string>>();
+        Dictionary<string, List<string>> clipEvents = new Dictionary<string, List<string>>();
 
         // Stand-in only: setting the bool parameter true, or the trigger, sends message to this object (SendMessage).
         public void AddClipEvent(string parameter, string message)
