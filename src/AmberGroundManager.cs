@@ -43,8 +43,8 @@ public class AmberGroundManager : GroundManager
                 {
                     b.gameObject.transform.SetParent(gameObject.transform);
                     BonusItem bI = b.GetComponent<BonusItem>();
-                    // With the default 7x7 grid, r * RowCount + c gives indices 0 to 48.
-                    bI.SetupItem(r * RowCount + c, minesListId);
+                    // With the default 7x7 grid, mines take indices -1 to -49, apart from the finds.
+                    bI.SetupItem(-1 - (r * RowCount + c), minesListId);
                 }
             }
         }
@@ -53,7 +53,9 @@ public class AmberGroundManager : GroundManager
 
     public override int registryPickUpItemForIndex(int bonusIndex, ref BONUS_ID b, ref ITEM_ID total_id)
     {
-        // Every index resolves to the mines id, and only its cost is returned.
+        // A negative index is a mine: it resolves to the mines id, and only its cost is returned.
+        if (bonusIndex >= 0)
+            return base.registryPickUpItemForIndex(bonusIndex, ref b, ref total_id);
         b = minesListId;
         BonusModel bm = FabricBonus.bonusInfoFromKey[b];
         psm.AddBonusItem(b);
