@@ -124,7 +124,7 @@ namespace UnityEngine
             return !ReferenceEquals(go, null) && !go.destroyed && go.activeInHierarchy && go.InScene;
         }
 
-        // Brings one behaviour up to date with its object's state: Awake once, then OnEnable/OnDisable.
+        // Brings one behaviour up to date with its object's state: Awake once.
         internal static void Wake(MonoBehaviour mb)
         {
             if (mb.destroyed)
@@ -137,12 +137,6 @@ namespace UnityEngine
                 mb.awoken = true;
                 Messages.Call(mb, "Awake");
                 live = IsLive(mb.gameObject) && !mb.destroyed;
-            }
-            bool on = live && mb.enabled;
-            if (on != mb.enableSent && mb.awoken)
-            {
-                mb.enableSent = on;
-                Messages.Call(mb, on ? "OnEnable" : "OnDisable");
             }
             if (!live)
             {
@@ -363,11 +357,6 @@ namespace UnityEngine
         {
             if (c is MonoBehaviour mb && !mb.destroyed)
             {
-                if (mb.enableSent)
-                {
-                    mb.enableSent = false;
-                    Messages.Call(mb, "OnDisable");
-                }
                 if (mb.awoken)
                 {
                     Messages.Call(mb, "OnDestroy");

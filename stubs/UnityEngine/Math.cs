@@ -135,37 +135,6 @@ namespace UnityEngine
             return new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float)Math.Cos(half));
         }
 
-        public Vector3 eulerAngles
-        {
-            get
-            {
-                Vector3 f = this * Vector3.forward;
-                Vector3 u = this * Vector3.up;
-                Vector3 r = this * Vector3.right;
-                float ex = (float)Math.Asin(Mathf.Clamp(-f.y, -1f, 1f));
-                float ey;
-                float ez;
-                if (Math.Abs(f.y) < 0.9999f)
-                {
-                    ey = (float)Math.Atan2(f.x, f.z);
-                    ez = (float)Math.Atan2(r.y, u.y);
-                }
-                else
-                {
-                    ey = (float)Math.Atan2(-r.z, r.x);
-                    ez = 0f;
-                }
-                return new Vector3(Wrap(ex * Mathf.Rad2Deg), Wrap(ey * Mathf.Rad2Deg), Wrap(ez * Mathf.Rad2Deg));
-            }
-            set { this = Euler(value); }
-        }
-
-        static float Wrap(float a)
-        {
-            a %= 360f;
-            return a < 0f ? a + 360f : a;
-        }
-
         public static Quaternion LookRotation(Vector3 forward)
         {
             Vector3 f = forward.normalized;

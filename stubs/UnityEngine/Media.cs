@@ -36,13 +36,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f;
-        public bool loop;
-        bool playing;
 
-        public bool isPlaying { get { return playing; } }
-
-        public void Play() { playing = clip; }
-        public void Stop() { playing = false; }
+        public void Play() { }
+        public void Stop() { }
         public void PlayOneShot(AudioClip oneShot) { }
     }
 

@@ -127,36 +127,18 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        bool isEnabled = true;
-
         // Per-frame work of stand-in components (the navigation agent), after the Update messages.
         internal virtual void Tick(float dt)
         {
         }
 
-        public bool enabled
-        {
-            get { return isEnabled; }
-            set
-            {
-                if (isEnabled == value)
-                {
-                    return;
-                }
-                isEnabled = value;
-                if (this is MonoBehaviour mb && mb.awoken && !destroyed)
-                {
-                    Engine.Wake(mb);
-                }
-            }
-        }
+        public bool enabled { get; set; } = true;
     }
 
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken;
         internal bool started;
-        internal bool enableSent;
 
         public static void print(object message) { Debug.Log(message); }
 

@@ -8,7 +8,6 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         bool authenticated { get; }
-        string userName { get; }
         Texture2D image { get; }
         void Authenticate(Action<bool> callback);
     }
@@ -21,7 +20,6 @@ namespace UnityEngine
         class LocalUser : ILocalUser
         {
             public bool authenticated { get; set; }
-            public string userName { get { return authenticated ? "StandInPlayer" : ""; } }
             public Texture2D image { get; set; }
 
             public void Authenticate(Action<bool> callback) { callback?.Invoke(authenticated); }
