@@ -12,18 +12,6 @@ public class MapTests
     static PlayerOnLevelManager player { get { return Object.FindObjectOfType<PlayerOnLevelManager>(); } }
 
     /// <summary>
-    /// Loads one of the host's scenes and plays its first two frames (Awake, then Start).
-    /// </summary>
-    static T load<T>(string name) where T : Object
-    {
-        Scenes.Register();
-        SceneManager.LoadScene(name);
-        Engine.Step(Engine.DefaultStep);
-        Engine.Step(Engine.DefaultStep);
-        return Object.FindObjectOfType<T>();
-    }
-
-    /// <summary>
     /// The host's map of that type at that level (made the current map), with no monsters.
     /// </summary>
     static GroundManager map(MAP_T type, int level)
@@ -34,7 +22,7 @@ public class MapTests
         DifficultyManager.instance.mapLevels[DifficultyManager.instance.currentMapIndex] = level;
         Scenes.Register();
         Engine.RegisterScene("QuietMap", () => Scenes.Map(type, new ENEMY_T[0]));
-        return load<GroundManager>("QuietMap");
+        return MenuTests.load<GroundManager>("QuietMap");
     }
 
     /// <summary>
@@ -104,7 +92,7 @@ public class MapTests
     {
         Engine.Reset();
         psm.OnTutorialAir(true);
-        TutGroundManager ground = load<TutGroundManager>(Predefine.mSceneNameForKey["kTut"]);
+        TutGroundManager ground = MenuTests.load<TutGroundManager>(Predefine.mSceneNameForKey["kTut"]);
         Engine.Run(0.5f);
         walk(() => Scenes.TutorialMarkerPos, 0f, () => wave(ground) >= 2);
         Assert.Equal(2, wave(ground));
@@ -281,7 +269,7 @@ public class MapTests
     public void ScreenPartsPanelsHandsDamagePopupAndPurchaseBanner()
     {
         Engine.Reset();
-        load<PlayerOnLevelManager>(Predefine.mSceneNameForKey["kMEDIEVAL"]);
+        MenuTests.load<PlayerOnLevelManager>(Predefine.mSceneNameForKey["kMEDIEVAL"]);
         Transform canvas = Object.FindObjectOfType<LevelCanvasManager>().transform;
         foreach (string name in new[] { "PanelLeft", "PanelCentr", "PanelRigth", "PanelInputUI", "PanelLevelOut" })
         {
@@ -306,7 +294,7 @@ public class MapTests
         Assert.Equal("CameraArm", popup.transform.parent.name);
         Assert.Equal("13", Scenes.Get<TextMesh>(popup, "valueText").text);
 
-        load<LevelSelectManager>(Predefine.mSceneNameForKey["kLEVELSELECT"]);
+        MenuTests.load<LevelSelectManager>(Predefine.mSceneNameForKey["kLEVELSELECT"]);
         psm.OnPurchaseItem(ITEM_ID.S_WEA_001);
         Assert.Equal(LocalizManager.L_Str(FabricItems.itemInfoFromKey[ITEM_ID.S_WEA_001].iNameKey),
             Object.FindObjectOfType<PurchaseBaner>().nameLabel.text);

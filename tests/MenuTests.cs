@@ -12,7 +12,7 @@ public class MenuTests
     /// <summary>
     /// Loads one of the host's scenes and plays its first two frames (Awake, then Start).
     /// </summary>
-    static T load<T>(string name) where T : Object
+    internal static T load<T>(string name) where T : Object
     {
         Scenes.Register();
         SceneManager.LoadScene(name);
