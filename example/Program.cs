@@ -54,8 +54,7 @@ public static class Program
         for (int i = 0; i < border.childCount; i++)
         {
             BonusItem b = border.GetChild(i).GetComponent<BonusItem>();
-            if (b != null && !b.isUp && Mathf.Abs(b.transform.position.x) < 22f && Mathf.Abs(b.transform.position.z) < 22f
-                && sight(b.transform.position) > 10f && (find == null || dist(b) < dist(find)))
+            if (b != null && !b.isUp && sight(b.transform.position) > 10f && (find == null || dist(b) < dist(find)))
             {
                 find = b;
             }

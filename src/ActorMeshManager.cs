@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps what the player wears and shows the hands' equipment for it.
+/// Shows the hands' equipment for what the player wears.
 /// </summary>
 public class ActorMeshManager : MonoBehaviour
 {
@@ -9,7 +9,6 @@ public class ActorMeshManager : MonoBehaviour
     [SerializeField] GameObject mWeaponFx;
     [SerializeField] float mWeaponFxTime = 0.2f;
 
-    ITEM_ID[] mWornIds = new ITEM_ID[7];
     float mWeaponFxLeft = 0f;
 
     void Awake()
@@ -29,8 +28,6 @@ public class ActorMeshManager : MonoBehaviour
     /// </summary>
     public void SetCharMesh(ITEM_ID head, ITEM_ID faceO, ITEM_ID faceT, ITEM_ID body, ITEM_ID hand, ITEM_ID handWp, ITEM_ID legs)
     {
-        mWornIds = new ITEM_ID[] { head, faceO, faceT, body, hand, handWp, legs };
-
         PlayerOnLevelManager.CHAR_MODE_T mode = PlayerOnLevelManager.CHAR_MODE_T.CHAR_UNK;
         if (hand != ITEM_ID.S_NONE)
         {

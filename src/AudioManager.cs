@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the music on one source and keeps the effects volume on another. Death music wins over
-/// battle music, and battle music over the calm one.
+/// Plays the music on its source and keeps the effects volume for the effect sources. Death music
+/// wins over battle music, and battle music over the calm one.
 /// </summary>
 public class AudioManager : MonoBehaviour
 {
@@ -10,7 +10,7 @@ public class AudioManager : MonoBehaviour
     const string kSoundFxKey = "soundFxVolume";
 
     AudioSource mMusicSource;
-    AudioSource mSoundFxSource;
+    float mSoundFxVolume;
     AudioClip mCalmClip;
     AudioClip mAgrClip;
     AudioClip mDieClip;
@@ -20,9 +20,8 @@ public class AudioManager : MonoBehaviour
     void Awake()
     {
         mMusicSource = gameObject.AddComponent<AudioSource>();
-        mSoundFxSource = gameObject.AddComponent<AudioSource>();
         mMusicSource.volume = PlayerPrefs.GetFloat(kMusicKey, 1f);
-        mSoundFxSource.volume = PlayerPrefs.GetFloat(kSoundFxKey, 1f);
+        mSoundFxVolume = PlayerPrefs.GetFloat(kSoundFxKey, 1f);
         mCalmClip = Resources.Load<AudioClip>("Music/calm");
         mAgrClip = Resources.Load<AudioClip>("Music/battle");
         mDieClip = Resources.Load<AudioClip>("Music/death");
@@ -36,7 +35,7 @@ public class AudioManager : MonoBehaviour
 
     public float GetSoundFxVolume()
     {
-        return mSoundFxSource.volume;
+        return mSoundFxVolume;
     }
 
     public void SetMusicFxVolume(float volume)
@@ -47,7 +46,7 @@ public class AudioManager : MonoBehaviour
 
     public void SetSoundFxVolume(float volume)
     {
-        mSoundFxSource.volume = volume;
+        mSoundFxVolume = volume;
         PlayerPrefs.SetFloat(kSoundFxKey, volume);
     }
 

@@ -260,6 +260,7 @@ public class EnemyMovement : MonoBehaviour
     void Start ()
     {   
         AplayState();
+        _audioSource.volume = GameInstanceManager.giInstance.GetAudioManager().GetSoundFxVolume();
         // Captured in Start, so sleeping or non-aggressive enemies walk back to where they stood
         // when the scene began.
         spawnPosition = transform.position;

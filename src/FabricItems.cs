@@ -145,7 +145,8 @@ public class FabricItems
     }
 
     /// <summary>
-    /// Clothes and boots: they never wear out. Zero values are left out of the lists.
+    /// Clothes and boots: they never wear out. Physical and extra defence are always listed; weapon
+    /// defence and speed are left out at zero.
     /// </summary>
     static ItemModel worn(ITEM_ID id, string name, INVENTORY_T slot, float phis, float weap, DEFEND_T extraDef, float extraVal, float speed = 0f)
     {

@@ -281,6 +281,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 	void Start () {
 		GameInstanceManager.giInstance.GetAudioManager().SetAgr(false);
 		GameInstanceManager.giInstance.GetAudioManager().SetDie(false);
+		audioPlayer.volume = GameInstanceManager.giInstance.GetAudioManager().GetSoundFxVolume();
 		SetupPlayerData ();
 		SetPlayerState (mMode);
 		UpdateValRange ();

@@ -159,8 +159,11 @@ public class MapTests
         int[] levels = DifficultyManager.instance.mapLevels;
         int current = DifficultyManager.instance.currentMapIndex;
         DifficultyManager.instance.mapLevels = new int[5];
+        // Finds, the chest and the mines all lie inside the zone the player's blows count in.
+        System.Predicate<BonusItem> inZone = b => Mathf.Abs(b.transform.position.x) <= 24f && Mathf.Abs(b.transform.position.z) <= 24f;
         GroundManager ground = map(MAP_T.kMEDIEVAL, 3);
         List<BonusItem> all = buried(ground);
+        Assert.True(all.TrueForAll(inZone));
         Assert.Equal(40, all.FindAll(b => b.bi != BONUS_ID.B_TREASURE_CHEST).Count);
         Assert.Equal(BONUS_ID.B_TREASURE_CHEST, ground.transform.Find("Chest(Clone)").GetComponentInChildren<BonusItem>().bi);
         Assert.Equal(41, ground.TotalBonus());
@@ -170,6 +173,7 @@ public class MapTests
         all = buried(ground);
         List<BonusItem> mines = all.FindAll(b => b.bi == BONUS_ID.B_MINE1);
         Assert.Equal(49, mines.Count);
+        Assert.True(all.TrueForAll(inZone));
         Assert.Equal(10, all.FindAll(b => b.bi != BONUS_ID.B_MINE1 && b.bi != BONUS_ID.B_TREASURE_CHEST).Count);
         Assert.Equal(all.Count - 49, ground.TotalBonus());
 

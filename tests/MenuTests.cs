@@ -217,6 +217,10 @@ public class MenuTests
         Assert.Equal(LocalizManager.L_Str("medieval"), Scenes.Get<Text>(reloaded, "mapNameText").text);
         Assert.Equal("Mittelalterliches Europa", LocalizManager.L_Str("medieval"));
         LocalizManager.SwitchLang("en");
+
+        // On a map the player's effects play at the new volume.
+        PlayerOnLevelManager player = load<PlayerOnLevelManager>("Medieval");
+        Assert.Equal(0.5f, Scenes.Get<AudioSource>(player, "audioPlayer").volume);
         Assert.Empty(Engine.Errors);
     }
 
@@ -304,8 +308,8 @@ public class MenuTests
         Assert.True(loading.loadingBar.value > first);
         Assert.Equal("Egypt", scene);
 
-        // The loading screen's own load of the last map runs too; the named scene is asked last.
-        LoadLevelAsyncManager async = load<LoadLevelAsyncManager>("Loading");
+        // The async loader's own scene loads the named scene.
+        LoadLevelAsyncManager async = load<LoadLevelAsyncManager>("AsyncLoading");
         async.LoadAsync("LevelSelect", "hint");
         Assert.True(async.loadingImage.activeSelf);
         Engine.Run(0.5f);

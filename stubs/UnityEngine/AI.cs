@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: navigation (UnityEngine.AI); the whole ground plane y = 0 is walkable.
+// Stand-in for the Unity engine: navigation (UnityEngine.AI); the walkable ground is a square on y = 0.
 namespace UnityEngine.AI
 {
     public struct NavMeshHit
@@ -8,10 +8,15 @@ namespace UnityEngine.AI
 
     public static class NavMesh
     {
+        // Stand-in only: the host sets the walkable square, |x| and |z| up to this, as Unity bakes it for a scene.
+        public static float walkableHalfSize;
+
+        // The nearest walkable point; false when it is farther than maxDistance.
         public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
         {
-            hit = new NavMeshHit { position = new Vector3(sourcePosition.x, 0f, sourcePosition.z) };
-            return true;
+            hit = new NavMeshHit { position = new Vector3(Mathf.Clamp(sourcePosition.x, -walkableHalfSize, walkableHalfSize), 0f,
+                Mathf.Clamp(sourcePosition.z, -walkableHalfSize, walkableHalfSize)) };
+            return Vector3.Distance(sourcePosition, hit.position) <= maxDistance;
         }
 
         public static int GetAreaFromName(string areaName) { return areaName == "Walkable" ? 0 : -1; }

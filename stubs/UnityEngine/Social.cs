@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: the Social API in front of the Play Games sign-in service, which is not rebuilt.
 using System;
-using System.Collections.Generic;
 using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine.SocialPlatforms
@@ -25,17 +24,7 @@ namespace UnityEngine
             public void Authenticate(Action<bool> callback) { callback?.Invoke(authenticated); }
         }
 
-        // What a report sent: a leaderboard score (Board, Score) or an achievement (Board = id, Progress).
-        public struct Report
-        {
-            public string Board;
-            public long Score;
-            public double Progress;
-        }
-
         static readonly LocalUser user = new LocalUser();
-
-        public static readonly List<Report> Reports = new List<Report>();
 
         public static ILocalUser localUser { get { return user; } }
 
@@ -48,20 +37,17 @@ namespace UnityEngine
 
         public static void ReportScore(long score, string board, Action<bool> callback)
         {
-            Reports.Add(new Report { Board = board, Score = score });
             callback?.Invoke(user.authenticated);
         }
 
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
         {
-            Reports.Add(new Report { Board = achievementID, Progress = progress });
             callback?.Invoke(user.authenticated);
         }
 
         internal static void Reset()
         {
             SetSignedIn(false);
-            Reports.Clear();
         }
     }
 }
