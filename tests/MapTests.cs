@@ -126,7 +126,7 @@ public class MapTests
         GameObject summary = Scenes.Get<CanvasRenderer>(outPanel, "mPanelLevelOut").gameObject;
         walk(() => new Vector3(0f, 0f, 40f), 0f, () => summary.activeSelf);
         Assert.True(summary.activeSelf);
-        Assert.False(PlayerPrefs.HasKey("tut"));
+        Assert.Equal(0, PlayerPrefs.GetInt("tut", 0));
         outPanel.OnExitOut();
         Engine.Run(3f);
         Assert.Equal(101, PlayerPrefs.GetInt("tut"));
@@ -149,7 +149,7 @@ public class MapTests
         Assert.Equal("Tutorial", scene);
         TutGroundManager again = Object.FindObjectOfType<TutGroundManager>();
         Assert.NotSame(ground, again);
-        Assert.False(PlayerPrefs.HasKey("tut"));
+        Assert.Equal(0, PlayerPrefs.GetInt("tut", 0));
         Assert.Empty(Engine.Errors);
     }
 

@@ -27,7 +27,6 @@ namespace UnityEngine
         class PendingLoad
         {
             public string name;
-            public LoadSceneMode mode;
             public AsyncOperation op;
             public int frames;
         }
@@ -368,14 +367,14 @@ namespace UnityEngine
 
         // ---- scenes ----
 
-        internal static AsyncOperation QueueLoad(string name, LoadSceneMode mode, bool async)
+        internal static AsyncOperation QueueLoad(string name, bool async)
         {
             if (!scenes.ContainsKey(name))
             {
                 Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been registered (Engine.RegisterScene).");
                 return null;
             }
-            var load = new PendingLoad { name = name, mode = mode, op = new AsyncOperation(), frames = async ? 3 : 0 };
+            var load = new PendingLoad { name = name, op = new AsyncOperation(), frames = async ? 3 : 0 };
             loads.Add(load);
             return load.op;
         }
@@ -391,28 +390,26 @@ namespace UnityEngine
                     continue;
                 }
                 loads.Remove(load);
-                LoadNow(load.name, load.mode);
+                LoadNow(load.name);
                 load.op.progress = 1f;
                 load.op.isDone = true;
             }
         }
 
-        static void LoadNow(string name, LoadSceneMode mode)
+        // Single mode, the only one the scripts use: the old scene goes, but for DontDestroyOnLoad objects.
+        static void LoadNow(string name)
         {
             Action builder = scenes[name];
-            if (mode == LoadSceneMode.Single)
+            foreach (GameObject go in all.ToArray())
             {
-                foreach (GameObject go in all.ToArray())
+                if (go.transform.parent == null && !go.keepOnLoad)
                 {
-                    if (go.transform.parent == null && !go.keepOnLoad)
-                    {
-                        DestroyNow(go);
-                    }
+                    DestroyNow(go);
                 }
-                destroys.RemoveAll(d => d.target.destroyed);
-                touching.Clear();
-                activeScene = name;
             }
+            destroys.RemoveAll(d => d.target.destroyed);
+            touching.Clear();
+            activeScene = name;
             try
             {
                 builder();
@@ -631,8 +628,7 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode
     {
-        Single,
-        Additive
+        Single
     }
 
     public struct Scene
@@ -644,12 +640,12 @@ namespace UnityEngine.SceneManagement
     {
         public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
         {
-            Engine.QueueLoad(sceneName, mode, false);
+            Engine.QueueLoad(sceneName, false);
         }
 
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
         {
-            return Engine.QueueLoad(sceneName, mode, true);
+            return Engine.QueueLoad(sceneName, true);
         }
 
         public static Scene GetActiveScene() { return new Scene { name = Engine.activeScene }; }

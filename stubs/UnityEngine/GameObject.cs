@@ -107,18 +107,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in components)
-            {
-                if (type.IsInstanceOfType(c) && !c.destroyed)
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
         public T[] GetComponents<T>()
         {
             var list = new List<T>();
@@ -171,8 +159,8 @@ namespace UnityEngine
             return default(T);
         }
 
-        // Calls the method on every behaviour of this object that has it (value passed if it takes one).
-        public void SendMessage(string methodName, object value = null)
+        // Calls the method on every behaviour of this object that has it.
+        public void SendMessage(string methodName)
         {
             if (!Engine.IsLive(this))
             {
@@ -183,7 +171,7 @@ namespace UnityEngine
             {
                 if (c is MonoBehaviour mb && !mb.destroyed)
                 {
-                    found |= Messages.Call(mb, methodName, value);
+                    found |= Messages.Call(mb, methodName);
                 }
             }
             if (!found)

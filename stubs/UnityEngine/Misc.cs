@@ -34,7 +34,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { values[key] = value; }
         public static void SetFloat(string key, float value) { values[key] = value; }
         public static void SetString(string key, string value) { values[key] = value; }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteAll() { values.Clear(); }
         public static void Save() { }
     }
@@ -101,15 +100,12 @@ namespace UnityEngine
         public string[] GetAllScenePaths() { return new string[0]; }
     }
 
-    // Nothing can be downloaded here: done at once, with an error and no bundle.
+    // Nothing can be downloaded here: done at once, with no bundle.
     public class WWW
     {
-        string url;
-        public bool isDone { get { return true; } }
-        public string error { get { return "Cannot download " + url + ": no network in the stand-in"; } }
         public AssetBundle assetBundle { get { return null; } }
 
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW { url = url }; }
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
