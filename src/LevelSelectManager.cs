@@ -387,6 +387,7 @@ public class LevelSelectManager : MonoBehaviour
         WWW bundleWWW = WWW.LoadFromCacheOrDownload(sceneURL, 302);
         yield return (bundleWWW);
         AssetBundle assetBundle = bundleWWW.assetBundle;
+        bundleWWW.Dispose();
 
         if (assetBundle && assetBundle.isStreamedSceneAssetBundle)
         {

@@ -20,7 +20,7 @@ public class NetworkManager : MonoBehaviour
     void Start()
     {
         gi = GameInstanceManager.giInstance;
-        // Requests made before Start runs have no server. RequestOnLogin then returns false.
+        // Requests made before Start runs have no server. Every request then returns false.
         fs = gi.GetFakeServer();
     }
 
@@ -75,7 +75,7 @@ public class NetworkManager : MonoBehaviour
             respDic.Clear();
         }
 
-        if (isAutorized)
+        if (isAutorized && fs != null)
         {
             Dictionary<string, object> reqDic = new Dictionary<string, object>()
             {
@@ -109,7 +109,7 @@ public class NetworkManager : MonoBehaviour
             respDic.Clear();
         }
 
-        if (isAutorized)
+        if (isAutorized && fs != null)
         {
             Dictionary<string, object> reqDic = new Dictionary<string, object>()
             {

@@ -156,7 +156,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 					// Parenting the popup to the camera arm makes it follow the view.
 					aGO.transform.parent = cameraTransform;
 					aGO.transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
-					aGO.transform.position = Vector3.zero;
+					aGO.transform.localPosition = Vector3.zero;
 					DemageValueManager dm = aGO.GetComponent<DemageValueManager> ();
 					dm.Setup (val, new Color (1f, 0.3f, 0.2f), Vector3.Normalize (fromPoint - transform.position));
 				}
@@ -439,10 +439,10 @@ public class PlayerOnLevelManager : MonoBehaviour {
 
 	public void AttackEnemy() {
 		if (mMode == CHAR_MODE_T.CHAR_BATTLE) {
+			stopAttack = false;
 			// isAttacking stops a second loop from starting while one is already waiting out its
-			// reload.
+			// reload; that loop then goes on.
 			if (!isAttacking) {
-				stopAttack = false;
 				this.AttackCoroutine = StartCoroutine (AttackRoutine ());
 			}
 		}

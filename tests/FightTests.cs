@@ -145,6 +145,11 @@ public class FightTests
         psm.GetInventoryCell(INVENTORY_T.INV_BODY_HANDWEAP, 0, 0, ref cell);
         Assert.Equal(full - 2 * hit, enemyHealth(wraith), 5);
         Assert.Equal(knife.itemLife - 2, cell.itemLife);
+        // Stopped and asked again within the reload, the waiting loop goes on swinging.
+        keys.StopAttack();
+        keys.StartAttack();
+        Engine.Run(psm.actorPlayerState.GetAttackReload());
+        Assert.Equal(full - 3 * hit, enemyHealth(wraith), 5);
 
         // The kill counts, and with the loot forced the key lands in the bag, once.
         runUntil(wraith.IsDead, 10f);

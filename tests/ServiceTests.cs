@@ -15,8 +15,11 @@ public class ServiceTests
     {
         Engine.Reset();
         NetworkManager net = new GameObject("Net").AddComponent<NetworkManager>();
-        Engine.Step(Engine.DefaultStep);
         Dictionary<string, object> resp = null;
+        // Before Start there is no server, so game requests fail.
+        Assert.False(net.RequestOnStartPlayGame(Predefine.GAME_T.kTREASURE_HUNT, "ann", "pw", ref resp));
+        Assert.False(net.RequestGameStep("nope", 1, "ann", "pw", ref resp));
+        Engine.Step(Engine.DefaultStep);
 
         Assert.True(net.RequestOnLogin("ann", "pw", ref resp));
         Assert.Equal(Predefine.kReqLogin, resp[Predefine.kPackT]);

@@ -106,6 +106,8 @@ namespace UnityEngine
         public AssetBundle assetBundle { get { return null; } }
 
         public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(); }
+
+        public void Dispose() { }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
