@@ -165,7 +165,7 @@ public class ActorState
 	/// </summary>
 	private void updateInventorySkillToState()
 	{
-		List<INVENTORY_T> list = new List<INVENTORY_T>
+		List<INVENTORY_T> bodySlots = new List<INVENTORY_T>
 		{
 			INVENTORY_T.INV_BODY_HEAD,
 			INVENTORY_T.INV_BODY_UP,
@@ -180,9 +180,9 @@ public class ActorState
 		// Works on copies so item bonuses never change the base tables.
 		att = new Dictionary<ATTACK_T, AttackData>(attDef);
 		def = new Dictionary<DEFEND_T, DefendData>(defDef);
-		foreach (INVENTORY_T item in list)
+		foreach (INVENTORY_T slot in bodySlots)
 		{
-			if (!playerStateManager.GetInventoryCell(item, 0, -1, ref cell))
+			if (!playerStateManager.GetInventoryCell(slot, 0, -1, ref cell))
 			{
 				continue;
 			}
@@ -193,11 +193,11 @@ public class ActorState
 				// search speed only. Every other slot raises both.
 				if (iExtSkill.mType == EXTSKILL_T.EXT_SPEED)
 				{
-					if (item == INVENTORY_T.INV_BODY_HANDWEAP)
+					if (slot == INVENTORY_T.INV_BODY_HANDWEAP)
 					{
 						mSpeedWeap += iExtSkill.mVal;
 					}
-					else if (item == INVENTORY_T.INV_BODY_HANDDET)
+					else if (slot == INVENTORY_T.INV_BODY_HANDDET)
 					{
 						mSpeedSerch += iExtSkill.mVal;
 					}
@@ -250,10 +250,10 @@ public class ActorState
 			}
 			foreach (DefendData iDefSkill in itemModel.iDefSkills)
 			{
-				if (def.TryGetValue(iDefSkill.dType, out var value2))
+				if (def.TryGetValue(iDefSkill.dType, out var value))
 				{
-					value2.dVal += iDefSkill.dVal;
-					def[iDefSkill.dType] = value2;
+					value.dVal += iDefSkill.dVal;
+					def[iDefSkill.dType] = value;
 				}
 				else
 				{
@@ -311,10 +311,10 @@ public class ActorState
 	{
 		if (exIn != null)
 		{
-			string empty = string.Empty;
+			string skillLog = string.Empty;
 			foreach (ExtSkillData item in exIn)
 			{
-				empty = empty + "  " + item.mType + " : " + item.mVal + " \n";
+				skillLog = skillLog + "  " + item.mType + " : " + item.mVal + " \n";
 				switch (item.mType)
 				{
 				case EXTSKILL_T.EXT_HEAL:
@@ -392,8 +392,8 @@ public class ActorState
 	/// </summary>
 	private float speedWithEnergy(float sp, float en = 1f)
 	{
-		float num = 0.25f;
-		float t = 1f - num * (1f - mEnergy);
+		float maxSlowdown = 0.25f;
+		float t = 1f - maxSlowdown * (1f - mEnergy);
 		return sp * t;
 	}
 
@@ -464,12 +464,12 @@ public class ActorState
 	/// </summary>
 	public bool Damage(List<AttackData> attacks, ref int decHealth, bool hasMultiplier = false)
 	{
-		float num = 0f;
-		string text = "  Demege   ";
+		float totalDamage = 0f;
+		string damageLog = "  Demege   ";
 		foreach (AttackData attack in attacks)
 		{
-			text = text + attack.aType + " : " + attack.aPower + " \n";
-			float num2 = 0f;
+			damageLog = damageLog + attack.aType + " : " + attack.aPower + " \n";
+			float damage = 0f;
 			// The indexer throws KeyNotFoundException for an attack type missing from
 			// attToDefType.
 			DEFEND_T key = attToDefType[attack.aType];
@@ -488,34 +488,34 @@ public class ActorState
 				default:
 					// A defence of 1 or more blocks completely, e.g. power 0.2 with defence 0.25
 					// gives 0.15.
-					num2 = attack.aPower * (1f - Mathf.Min(1f, value.dVal));
+					damage = attack.aPower * (1f - Mathf.Min(1f, value.dVal));
 					break;
 				}
 			}
 			else
 			{
-				num2 = attack.aPower;
+				damage = attack.aPower;
 			}
 			// Poison is halved after defence, and the handler gets the halved amount before any
 			// difficulty multiplier.
 			if (attack.aType == ATTACK_T.ATT_POISON)
 			{
-				num2 /= 2f;
+				damage /= 2f;
 				UnityEngine.Debug.Log("Poison attack");
 				if (OnPoisonAttack != null)
 				{
-					OnPoisonAttack(num2);
+					OnPoisonAttack(damage);
 				}
 			}
 			if (hasMultiplier)
 			{
-				num2 *= DifficultyManager.instance.GetAttackMultiplierForCurrentMap();
+				damage *= DifficultyManager.instance.GetAttackMultiplierForCurrentMap();
 			}
-			num += num2;
+			totalDamage += damage;
 		}
 		// e.g. 0.153 damage reports 15.
-		decHealth = Mathf.RoundToInt(num * 100f);
-		mHealth = Mathf.Max(0f, mHealth - num);
+		decHealth = Mathf.RoundToInt(totalDamage * 100f);
+		mHealth = Mathf.Max(0f, mHealth - totalDamage);
 		if (mHealth <= 0f)
 		{
 			isDead = true;
@@ -582,17 +582,17 @@ public class ActorState
 		mAttReload = 0.5f;
 		if (attIn != null)
 		{
-			foreach (AttackData item2 in attIn)
+			foreach (AttackData attack in attIn)
 			{
-				att.Add(item2.aType, item2);
-				attDef.Add(item2.aType, item2);
-				if (mAttDist < item2.aDist)
+				att.Add(attack.aType, attack);
+				attDef.Add(attack.aType, attack);
+				if (mAttDist < attack.aDist)
 				{
-					mAttDist = item2.aDist;
+					mAttDist = attack.aDist;
 				}
-				if (mAttReload < item2.aReload)
+				if (mAttReload < attack.aReload)
 				{
-					mAttReload = item2.aReload;
+					mAttReload = attack.aReload;
 				}
 			}
 		}
@@ -600,10 +600,10 @@ public class ActorState
 		defDef.Clear();
 		if (defIn != null)
 		{
-			foreach (DefendData item3 in defIn)
+			foreach (DefendData defence in defIn)
 			{
-				def.Add(item3.dType, item3);
-				defDef.Add(item3.dType, item3);
+				def.Add(defence.dType, defence);
+				defDef.Add(defence.dType, defence);
 			}
 		}
 		mTemp = mDefTemp;
@@ -613,8 +613,7 @@ public class ActorState
 
 	public new string ToString()
 	{
-		string empty = string.Empty;
-		empty += $"mHealth {mHealth}, mEnergy {mEnergy}, mTemp {mTemp}, mSpeedSerch {mSpeedSerch}, mSpeedWeap {mSpeedWeap}, mLucky {mLucky}";
-		return empty + $" mSearchDist {mSearchDist}, mAgrDist {mAgrDist}, mAttDist {mAttDist}, mAttReload {mAttReload}";
+		return $"mHealth {mHealth}, mEnergy {mEnergy}, mTemp {mTemp}, mSpeedSerch {mSpeedSerch}, mSpeedWeap {mSpeedWeap}, mLucky {mLucky}"
+			+ $" mSearchDist {mSearchDist}, mAgrDist {mAgrDist}, mAttDist {mAttDist}, mAttReload {mAttReload}";
 	}
 }

@@ -17,31 +17,31 @@ public class CharacterHandsEqipment : MonoBehaviour
 		switch (newMode)
 		{
 		case PlayerOnLevelManager.CHAR_MODE_T.CHAR_UNK:
-			if ((bool)mDetectorMesh)
+			if (mDetectorMesh)
 			{
 				mDetectorMesh.gameObject.SetActive(false);
 			}
-			if ((bool)mWeaponMesh)
+			if (mWeaponMesh)
 			{
 				mWeaponMesh.gameObject.SetActive(false);
 			}
 			break;
 		case PlayerOnLevelManager.CHAR_MODE_T.CHAR_BATTLE:
-			if ((bool)mDetectorMesh)
+			if (mDetectorMesh)
 			{
 				mDetectorMesh.gameObject.SetActive(false);
 			}
-			if ((bool)mWeaponMesh)
+			if (mWeaponMesh)
 			{
 				mWeaponMesh.gameObject.SetActive(true);
 			}
 			break;
 		case PlayerOnLevelManager.CHAR_MODE_T.CHAR_SEARCH:
-			if ((bool)mDetectorMesh)
+			if (mDetectorMesh)
 			{
 				mDetectorMesh.gameObject.SetActive(true);
 			}
-			if ((bool)mWeaponMesh)
+			if (mWeaponMesh)
 			{
 				mWeaponMesh.gameObject.SetActive(false);
 			}

@@ -28,7 +28,7 @@ public class CharacterItemDetector : MonoBehaviour
 		if (item_list.Count > 0)
 		{
 			// Only the first item found is reported.
-			mPlayer.StayItem(item_list[0], new Vector2(base.transform.position.x, base.transform.position.z));
+			mPlayer.StayItem(item_list[0], new Vector2(transform.position.x, transform.position.z));
 		}
 		else
 		{
@@ -41,11 +41,11 @@ public class CharacterItemDetector : MonoBehaviour
 	{
 		if (other.tag == "Item")
 		{
-			UndergroundItem component = other.GetComponent<UndergroundItem>();
+			UndergroundItem item = other.GetComponent<UndergroundItem>();
 			// Items with isUp set are ignored, and an item with several colliders is listed once.
-			if (!component.isUp && !item_list.Contains(component))
+			if (!item.isUp && !item_list.Contains(item))
 			{
-				item_list.Add(component);
+				item_list.Add(item);
 			}
 		}
 	}
@@ -59,7 +59,7 @@ public class CharacterItemDetector : MonoBehaviour
 	public void SetActiveDetector(bool val)
 	{
 		isActive = val;
-		if ((bool)mDetectorCollider)
+		if (mDetectorCollider)
 		{
 			mDetectorCollider.enabled = isActive;
 		}

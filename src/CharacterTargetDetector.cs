@@ -50,7 +50,7 @@ public class CharacterTargetDetector : MonoBehaviour
 		}
 		else if (enemys_List.Count > 1)
 		{
-			if ((bool)mLastEnemyAsTarget && !enemys_List.Contains(mLastEnemyAsTarget))
+			if (mLastEnemyAsTarget && !enemys_List.Contains(mLastEnemyAsTarget))
 			{
 				mLastEnemyAsTarget.SetAsTarget(val: false);
 				mLastEnemyAsTarget = null;
@@ -63,7 +63,7 @@ public class CharacterTargetDetector : MonoBehaviour
 				mPlayer.SetEnemyAsTarget(mLastEnemyAsTarget);
 			}
 		}
-		else if ((bool)mLastEnemyAsTarget)
+		else if (mLastEnemyAsTarget)
 		{
 			mLastEnemyAsTarget.SetAsTarget(val: false);
 			mPlayer.SetEnemyAsTarget(null);
@@ -78,10 +78,10 @@ public class CharacterTargetDetector : MonoBehaviour
 		// colliders is listed once.
 		if (isActive && other.tag == "Enemy")
 		{
-			EnemyMovement component = other.GetComponent<EnemyMovement>();
-			if ((bool)component && !component.IsDead() && !enemys_List.Contains(component))
+			EnemyMovement enemy = other.GetComponent<EnemyMovement>();
+			if (enemy && !enemy.IsDead() && !enemys_List.Contains(enemy))
 			{
-				enemys_List.Add(component);
+				enemys_List.Add(enemy);
 			}
 		}
 	}
@@ -90,18 +90,18 @@ public class CharacterTargetDetector : MonoBehaviour
 	{
 		// Disabling clears the marked enemy and tells the player, since FixedUpdate would see no
 		// contacts and keep the old mark.
-		if (!val && (bool)mLastEnemyAsTarget)
+		if (!val && mLastEnemyAsTarget)
 		{
 			mLastEnemyAsTarget.SetAsTarget(val: false);
 			mLastEnemyAsTarget = null;
 			mPlayer.SetEnemyAsTarget(null);
 		}
 		isActive = val;
-		if ((bool)mLineCollider)
+		if (mLineCollider)
 		{
 			mLineCollider.enabled = isActive;
 		}
-		if ((bool)mRangeCollider)
+		if (mRangeCollider)
 		{
 			mRangeCollider.enabled = isActive;
 		}

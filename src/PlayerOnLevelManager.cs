@@ -136,8 +136,7 @@ public class PlayerOnLevelManager : MonoBehaviour {
 		Vector3 pos = transform.position;
 		// Only a 48 by 48 square around the origin on x and z counts as inside. Hits from outside
 		// it are ignored.
-		var temp = pos.x <= 24f && pos.x >= -24f && pos.z <= 24f && pos.z >= -24f;
-		return temp;
+		return pos.x <= 24f && pos.x >= -24f && pos.z <= 24f && pos.z >= -24f;
 
 	}
 

@@ -42,7 +42,7 @@ public class attManager : MonoBehaviour
 	{
 		if (enemyMode)
 		{
-			if (!(player != null))
+			if (player == null)
 			{
 				return;
 			}
@@ -50,24 +50,23 @@ public class attManager : MonoBehaviour
 			// applies only within range.
 			if (prefFx != null)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate(prefFx, targetForBorn.transform.position, Quaternion.identity);
-				SwarmFx component = gameObject.GetComponent<SwarmFx>();
-				if (component != null)
+				GameObject fx = UnityEngine.Object.Instantiate(prefFx, targetForBorn.transform.position, Quaternion.identity);
+				SwarmFx swarm = fx.GetComponent<SwarmFx>();
+				if (swarm != null)
 				{
-					component.Setup(player, speedFlow, attList);
+					swarm.Setup(player, speedFlow, attList);
 				}
 				else
 				{
 					// A prefab without SwarmFx is destroyed so no inert object stays in the scene.
-					UnityEngine.Object.Destroy(gameObject.gameObject);
+					UnityEngine.Object.Destroy(fx);
 				}
 			}
 			else
 			{
-				float num = Vector3.Distance(base.transform.position, player.transform.position);
-				if (num < distToDamage)
+				if (Vector3.Distance(transform.position, player.transform.position) < distToDamage)
 				{
-					player.OnDamage(attList, base.transform.position);
+					player.OnDamage(attList, transform.position);
 				}
 			}
 		}
