@@ -160,7 +160,7 @@ public class MapTests
         int current = DifficultyManager.instance.currentMapIndex;
         DifficultyManager.instance.mapLevels = new int[5];
         // Finds, the chest and the mines all lie inside the zone the player's blows count in.
-        System.Predicate<BonusItem> inZone = b => Mathf.Abs(b.transform.position.x) <= 24f && Mathf.Abs(b.transform.position.z) <= 24f;
+        System.Predicate<BonusItem> inZone = b => Mathf.Abs(b.transform.position.x) <= Scenes.ZoneHalf && Mathf.Abs(b.transform.position.z) <= Scenes.ZoneHalf;
         GroundManager ground = map(MAP_T.kMEDIEVAL, 3);
         List<BonusItem> all = buried(ground);
         Assert.True(all.TrueForAll(inZone));
